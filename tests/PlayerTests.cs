@@ -76,12 +76,15 @@ public class PlayerTests
 	[Fact]
 	public void KeypadEditsAndCalculates()
 	{
+		StringWriter output = new StringWriter();
+		System.Console.SetOut(output);
 		Player.Load("gamePlay");
-		foreach (var (keys, entry) in new[] { ("1 2 B", "1"), ("B", "0"), ("1 CE", ""), ("8 / 2 =", "4"), ("8 - 2 =", "6"), ("3 * 4 =", "12"), ("1 + 2 =", "3") })
+		foreach (var (keys, entry) in new[] { ("1 2 B", "1"), ("B", "0"), ("1 CE", ""), ("8 / 2 =", "4"), ("8 - 2 =", "6"), ("3 * 4 =", "12"), ("1 + 2 =", "3"), ("+ =", "3"), ("CE 5 =", "5"), ("8 / 0 =", "0") })
 		{
 			Player.Handle(keys);
 			Assert.Contains(" entry:" + entry + " 1 ", Player.Show());
 		}
+		Assert.DoesNotContain("!", output.ToString());
 	}
 
 	[Fact]
