@@ -19,7 +19,7 @@ public class calc : MonoBehaviour {
 	private void OnClick()
 	{  
 		//=  
-		if (strPutkeyCode == "=" && !string.IsNullOrEmpty(str1) && !string.IsNullOrEmpty(str2) && !(strOpt == "/" && int.Parse(str1) == 0))
+		if (strPutkeyCode == "=" && (strOpt == null || !string.IsNullOrEmpty(str1) && !string.IsNullOrEmpty(str2) && !(strOpt == "/" && int.Parse(str1) == 0)))
 		{
 			if (strOpt == "/")//除法
 			{
