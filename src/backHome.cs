@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class backHome : MonoBehaviour {
 	
-	public UnityEngine.GameObject button1;
+	public GameObject button1;
 
 	// Use this for initialization
 	void Start () {

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class gameOver : MonoBehaviour {
 	
-	public UnityEngine.GameObject button1;
+	public GameObject button1;
 	public UILabel highScoreLabel;
 	public UILabel scoreLabel;
 	public double score;

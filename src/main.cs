@@ -2,9 +2,9 @@ using UnityEngine;
 
 public class main : MonoBehaviour {
 	
-	public UnityEngine.GameObject button1;
-	public UnityEngine.GameObject button2;
-	public UnityEngine.GameObject button3;
+	public GameObject button1;
+	public GameObject button2;
+	public GameObject button3;
 
 	// Use this for initialization
 	void Start () {

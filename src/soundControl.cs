@@ -4,7 +4,7 @@ public class soundControl : MonoBehaviour {
 
 	public UISlider _slider;
 	public UISlider _slider2;
-	public UnityEngine.GameObject button1;
+	public GameObject button1;
 
 	// Use this for initialization
 	void Start () {
